@@ -1,0 +1,4 @@
+public class GSConfig {
+
+	public static string LeaderBoardID = "leaderboard_id";
+}
