@@ -199,7 +199,7 @@ public class AdsManager : MonoBehaviour {
 	public void InAppPacks_Succes(int CoinsCount)
 	{
 		// GetInt returns 0 for a missing key, so the first purchase stores CoinsCount itself.
-		PlayerPrefs.SetInt(GlobalVariables.sTotalUnlockedLevels,PlayerPrefs.GetInt(GlobalVariables.sTotalUnlockedLevels)+CoinsCount);
+		PlayerPrefs.SetInt(GlobalVariables.sTotalCoins,PlayerPrefs.GetInt(GlobalVariables.sTotalCoins)+CoinsCount);
 
 		
 		

@@ -1,5 +1,4 @@
 public class GlobalVariables {
 
-	// The PlayerPrefs key of the coin total.
-	public static string sTotalUnlockedLevels = "TotalCoins";
+	public static string sTotalCoins = "TotalCoins";
 }
