@@ -186,7 +186,7 @@ public class AdsManager : MonoBehaviour {
 	
 	public static void ShowGPlusBtn()
 	{
-		PlusButtonsAPIExample.mee.ShoweButtons();	
+		PlusButtonsAPIExample.mee.ShowButtons();	
 	}
 	
 	public static void HideGPlusBtn()
@@ -231,7 +231,7 @@ public class AdsManager : MonoBehaviour {
 		if(CarSelectionHandler.Instance != null)
 		{
 			print("unlocked cars?----");
-				CarSelectionHandler.Instance.SetcarlockSysyetm();
+				CarSelectionHandler.Instance.SetCarLockSystem();
 		}
 		
 	}

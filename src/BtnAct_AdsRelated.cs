@@ -65,7 +65,7 @@ public class BtnAct_AdsRelated : MonoBehaviour {
 
 	public void Call_Feedback()
 	{
-		gameConfigs.mee.sendGmailFeebBack("Feedback Car Simulator 3D-2016",string.Empty);
+		gameConfigs.mee.sendGmailFeedback("Feedback Car Simulator 3D-2016",string.Empty);
 		print ("Feed Back Here");
 	}
 

@@ -10,7 +10,7 @@ public class CarSelectionHandler : MonoBehaviour {
 		Instance = this;
 	}
 
-	public void SetcarlockSysyetm () {
+	public void SetCarLockSystem () {
 		for (int i = 0; i < CarLocks.Length; i++)
 			CarLocks[i].SetActive(PlayerPrefs.GetString(UNLOCKALLCARS[i]) != "Unlock");
 	}

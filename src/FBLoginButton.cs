@@ -77,7 +77,7 @@ public class FBLoginButton : MonoBehaviour
 
 			if(ShowFriendsOnLoggedIn)
 			{
-				FBMainMenu.ShoouldShowScores = true;
+				FBMainMenu.ShouldShowScores = true;
 			}
 
 

@@ -8,7 +8,7 @@ public class FBMainMenu : MonoBehaviour {
 	public static bool IsFBPopupOpened;
 	public static bool IsShareOnLoggedIn;
 	public static bool OpenPopupOnLoggedIn;
-	public static bool ShoouldShowScores;
+	public static bool ShouldShowScores;
 
 	void Awake () {
 		Instance = this;
@@ -46,8 +46,8 @@ public class FBMainMenu : MonoBehaviour {
 			IsFBPopupOpened = true;
 			FB.AppRequest("Send me a life!", () => IsFBPopupOpened = false);
 		}
-		if (ShoouldShowScores) {
-			ShoouldShowScores = false;
+		if (ShouldShowScores) {
+			ShouldShowScores = false;
 			FB.API("/app/scores", scores => print("Friends' scores: [" + string.Join(", ", scores) + "]"));
 		}
 	}

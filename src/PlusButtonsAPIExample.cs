@@ -9,7 +9,7 @@ public class PlusButtonsAPIExample : MonoBehaviour {
 		mee = this;
 	}
 
-	public void ShoweButtons () {
+	public void ShowButtons () {
 		foreach (GameObject button in Buttons)
 			button.SetActive(true);
 	}

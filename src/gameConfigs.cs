@@ -23,7 +23,7 @@ public class gameConfigs : MonoBehaviour {
 		}
 	}
 
-	public void sendGmailFeebBack (string subject, string body) {
+	public void sendGmailFeedback (string subject, string body) {
 		Application.OpenURL("mailto:feedback@example.com?subject=" + System.Uri.EscapeDataString(subject) + "&body=" + System.Uri.EscapeDataString(body));
 	}
 

@@ -159,6 +159,6 @@ public class GameTests {
 		string shown = Do("FBLoginButton OnMouseDown\nwait 1");
 		Assert.Contains("asked friends \"Send me a life!\"", shown);
 		Assert.Contains("Friends' scores: []", shown);
-		Assert.False(FBMainMenu.OpenPopupOnLoggedIn || FBMainMenu.ShoouldShowScores || FBMainMenu.IsFBPopupOpened);
+		Assert.False(FBMainMenu.OpenPopupOnLoggedIn || FBMainMenu.ShouldShowScores || FBMainMenu.IsFBPopupOpened);
 	}
 }
