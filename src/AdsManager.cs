@@ -341,11 +341,11 @@ public class AdsManager : MonoBehaviour {
         
 		
 		Debug.Log("Showing Rate popup");
-		using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
+		using (AndroidJavaClass cls_webViewClass = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
 		{
 			// The second and third arguments name the Unity object and method for the native
 			// callback and must match them exactly.
-			cls_UnityPlayer.CallStatic("showPromo", ""+gameConfigs.mee.gameName, "GameConfigs2015", "OnPromoCodeCallFromNative", Description);
+			cls_webViewClass.CallStatic("showPromo", gameConfigs.mee.gameName, "GameConfigs2015", "OnPromoCodeCallFromNative", Description);
 			
 
 		}
@@ -354,9 +354,9 @@ public class AdsManager : MonoBehaviour {
 	public void ShowToast(string message)
 	{
 		Debug.Log("Showing Rate popup");
-		using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
+		using (AndroidJavaClass cls_webViewClass = new AndroidJavaClass("com.bribevia.moregames.webViewClass"))
 		{
-			cls_UnityPlayer.CallStatic("showToastMessage", message);
+			cls_webViewClass.CallStatic("showToastMessage", message);
 		}
 	}
 
