@@ -36,16 +36,16 @@ public class FBLoginButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Any other value of aa does nothing; both paths wait 0.5 seconds before AfterClick.
+	/// Any other action does nothing; both paths wait 0.5 seconds before AfterClick.
 	/// </summary>
-	public void extClick(string aa = "aa")
+	public void extClick(string action = "aa")
 	{
-		if(aa == "shareOnly")
+		if(action == "shareOnly")
 		{
 			IsShare = true;
 			Invoke("AfterClick",0.5f);
 		}
-		else if(aa == "FBConnect_Login")
+		else if(action == "FBConnect_Login")
 		{
 			IsShare = false;
 			Invoke("AfterClick",0.5f);
